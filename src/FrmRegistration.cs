@@ -1,0 +1,2 @@
+using System.Windows.Forms;
+namespace VisitorManagementSystem { public partial class FrmRegistration : Form { } }
