@@ -642,6 +642,88 @@ namespace VisitorManagementSystem
              return browser;
          }
 
+         /// <summary>
+         /// The card's fields in the order that both modules use: flag, participant ID, company,
+         /// first name, last name, position, e-mail, location, website, date registered, telephone.
+         /// </summary>
+         public static readonly byte[] CardFieldBlocks = { FLAG_BLOCK_ADD, PARTICIPANT_ID_BLOCK_ADD, COMP_NAME_BLOCK_ADD, F_NAME_BLOCK_ADD, L_NAME_BLOCK_ADD,
+                                                           POSITION_BLOCK_ADD, EMAIL_ADD_BLOCK_ADD, LOCATION_BLOCK_ADD, COMPANY_WEBSITE_BLOCK_ADD,
+                                                           DATETIMEADDED_BLOCK_ADD, TELEPHONE_FAX_NUMBER_BLOCK_ADD };
+
+         /// <summary>
+         /// Establishes the context and selects the first reader whose name starts with PICCREADERNAME.
+         /// </summary>
+         public static bool FuncSelectReader()
+         {
+             string[] readerList;
+             if (!FuncEstablishContext() || !FuncListReader(out readerList)) return false;
+             foreach (string reader in readerList)
+             {
+                 if (reader.StartsWith(PICCREADERNAME))
+                 {
+                     readerSelected = reader;
+                     return true;
+                 }
+             }
+             FuncShowInfoMsg("No " + PICCREADERNAME + " reader was found.\r\nPlease attach the reader and restart the module.", "Card Reader");
+             return false;
+         }
+
+         /// <summary>
+         /// Connects to the selected reader's card and loads the key that authenticates its sectors.
+         /// </summary>
+         public static bool FuncConnectToCard()
+         {
+             return FuncConnectToReader(readerSelected) && FuncLoadAuthKey(keys, KEY_NUMBER);
+         }
+
+         public static bool FuncReadField(byte startBlock, out string value)
+         {
+             value = string.Empty;
+             return FuncAuthenticate(startBlock, KEYTYPES.ACR122_KEYTYPE_A, KEY_NUMBER) && FuncReadBinaryBlock(startBlock, out value);
+         }
+
+         public static bool FuncWriteField(byte startBlock, string value)
+         {
+             return FuncAuthenticate(startBlock, KEYTYPES.ACR122_KEYTYPE_A, KEY_NUMBER) && FuncUpdateBinaryBlock(startBlock, value);
+         }
+
+         /// <summary>
+         /// Hides a module window and shows the module chooser; closing the chooser ends the program.
+         /// </summary>
+         public static void FuncSwitchModule(Form module)
+         {
+             IsSwitchingModule = true;
+             module.Hide();
+             if (FormIndex != null)
+             {
+                 FormIndex.Show();
+                 return;
+             }
+             FrmIndex frmIndex = new FrmIndex();
+             frmIndex.FormClosed += FuncExitOnUserClose;
+             frmIndex.Show();
+         }
+
+         /// <summary>
+         /// Ends the program when the user closes a window that is not the main form.
+         /// </summary>
+         public static void FuncExitOnUserClose(object sender, FormClosedEventArgs e)
+         {
+             if (e.CloseReason == CloseReason.UserClosing)
+                 Application.Exit();
+         }
+
+         /// <summary>
+         /// Shows the module's top logo from the image file beside the executable, when there is one.
+         /// </summary>
+         public static void FuncShowTopLogo(PictureBox picLogo, string fileName)
+         {
+             string logoPath = System.IO.Path.Combine(Application.StartupPath, fileName);
+             if (System.IO.File.Exists(logoPath))
+                 picLogo.Image = System.Drawing.Image.FromFile(logoPath);
+         }
+
          public static void OpenLink( string arg )
          {
              try

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -14,19 +16,19 @@ namespace VisitorManagementSystem.Tests
     public static class Dialogs
     {
         public static readonly List<string> Seen = new List<string>();
-        static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
-        static Timer timer;
+        public static DialogResult Answer;
+        static System.Windows.Forms.Timer timer;
 
         /// <summary>
-        /// Forgets what was seen; the next questions get these answers in turn, then OK or No.
+        /// Forgets what was seen; every question from now on gets this answer. The timer is made on
+        /// the calling thread, whose modal loops it then serves.
         /// </summary>
-        public static void Reset(params DialogResult[] replies)
+        public static void Reset(DialogResult answer = DialogResult.Yes)
         {
             Seen.Clear();
-            answers.Clear();
-            foreach (DialogResult reply in replies) answers.Enqueue(reply);
-            if (timer != null) return;
-            timer = new Timer { Interval = 50 };
+            Answer = answer;
+            if (timer != null) timer.Dispose();
+            timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate { Dismiss(); };
             timer.Start();
         }
@@ -40,8 +42,76 @@ namespace VisitorManagementSystem.Tests
                 if (form is FrmError)
                     form.Close();
                 else
-                    form.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.No;
+                    form.DialogResult = Answer;
             }
+        }
+    }
+
+    /// <summary>
+    /// Drives the forms as a user would, and gives each test a new card and no data files.
+    /// </summary>
+    public class UI : IDisposable
+    {
+        public readonly string CardFile = Path.Combine(Path.GetTempPath(), "card-" + Guid.NewGuid() + ".mfd");
+        public static readonly string AccessFile = Path.Combine(Application.StartupPath, "ralnono.mdb");
+        public static readonly string ExcelFile = Path.Combine(Application.StartupPath, "ralnono.xls");
+
+        public UI()
+        {
+            Dispose();
+            Environment.SetEnvironmentVariable("MIFARE_CARD", CardFile);
+            File.WriteAllBytes(CardFile, new byte[0]);
+            Dialogs.Reset();
+            Common.ContactlessCardPresent = false;
+            Common.FormIndex = null;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            File.Delete(AccessFile);
+            File.Delete(ExcelFile);
+            File.Delete(CardFile);
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Type(Form form, string name, string text)
+        {
+            Find<TextBox>(form, name).Text = text;
+        }
+
+        public static void Click(Form form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds; fails after ten seconds.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition())
+            {
+                if (DateTime.Now > end) throw new TimeoutException();
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Takes the card off the reader until the form sees it gone, then puts it back.
+        /// </summary>
+        public void Replace(Form form)
+        {
+            File.Move(CardFile, CardFile + ".off");
+            WaitFor(() => Find<Label>(form, "lblStatus").Text == "No card on the reader.");
+            File.Move(CardFile + ".off", CardFile);
         }
     }
 }
