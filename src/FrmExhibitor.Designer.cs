@@ -341,7 +341,7 @@ namespace VisitorManagementSystem
             this.Load += new System.EventHandler(this.FrmExhibitor_Load);
             this.VisibleChanged += new System.EventHandler(this.FrmExhibitor_VisibleChanged);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmExhibitor_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmExhibitor_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(Common.FuncExitOnUserClose);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             this.grpDetails.ResumeLayout(false);
             this.grpDetails.PerformLayout();

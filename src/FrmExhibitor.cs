@@ -95,11 +95,6 @@ namespace VisitorManagementSystem
             MyAppSettings.ExhibitorModSettings.Save();
         }
 
-        private void FrmExhibitor_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            Common.FuncExitOnUserClose(sender, e);
-        }
-
         private void tmrCardPresence_Tick(object sender, EventArgs e)
         {
             bool wasPresent = Common.ContactlessCardPresent;

@@ -280,7 +280,7 @@ namespace VisitorManagementSystem
             this.Load += new System.EventHandler(this.FrmRegistration_Load);
             this.VisibleChanged += new System.EventHandler(this.FrmRegistration_VisibleChanged);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmRegistration_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmRegistration_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(Common.FuncExitOnUserClose);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             this.grpDetails.ResumeLayout(false);
             this.grpDetails.PerformLayout();

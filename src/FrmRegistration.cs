@@ -84,11 +84,6 @@ namespace VisitorManagementSystem
             MyAppSettings.RegModuleSettings.Save();
         }
 
-        private void FrmRegistration_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            Common.FuncExitOnUserClose(sender, e);
-        }
-
         private void tmrCardPresence_Tick(object sender, EventArgs e)
         {
             Common.ContactlessCardPresent = Common.FuncChkContactlessCardPresent();

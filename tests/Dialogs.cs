@@ -98,7 +98,7 @@ namespace VisitorManagementSystem.Tests
             DateTime end = DateTime.Now.AddSeconds(10);
             while (!condition())
             {
-                if (DateTime.Now > end) throw new TimeoutException();
+                if (DateTime.Now > end) throw new TimeoutException("Dialogs seen: " + string.Join(", ", Dialogs.Seen));
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
@@ -107,10 +107,10 @@ namespace VisitorManagementSystem.Tests
         /// <summary>
         /// Takes the card off the reader until the form sees it gone, then puts it back.
         /// </summary>
-        public void Replace(Form form)
+        public void Replace()
         {
             File.Move(CardFile, CardFile + ".off");
-            WaitFor(() => Find<Label>(form, "lblStatus").Text == "No card on the reader.");
+            WaitFor(() => !Common.ContactlessCardPresent);
             File.Move(CardFile + ".off", CardFile);
         }
     }

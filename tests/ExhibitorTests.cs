@@ -20,7 +20,7 @@ namespace VisitorManagementSystem.Tests
             UI.Type(registration, "txtLName", "Lee");
             UI.Type(registration, "txtEmailAdd", "ann@northwind.example");
             UI.Type(registration, "txtLocation", "Manila");
-            UI.Type(registration, "txtCompanyWebsite", "www.northwind.example");
+            UI.Type(registration, "txtCompanyWebsite", "www.northwind.com");
             UI.Click(registration, "btnRegister");
             registration.Hide();
         }
@@ -55,7 +55,7 @@ namespace VisitorManagementSystem.Tests
                 RegisterCard();
                 FrmExhibitor form = new FrmExhibitor();
                 form.Show();
-                ui.Replace(form);
+                ui.Replace();
                 UI.WaitFor(() => UI.Find<TextBox>(form, "txtFName").Text == "Ann");
                 Assert.Equal("1", UI.Find<TextBox>(form, "txtParticipantID").Text);
                 Assert.Equal("Northwind", UI.Find<TextBox>(form, "txtCompanyName").Text);
@@ -64,7 +64,7 @@ namespace VisitorManagementSystem.Tests
                 UI.Click(form, "btnSave");
                 Assert.Equal("Price list", Rows(form).Rows.Cast<DataRow>().Single()["Inquiry"]);
 
-                ui.Replace(form);
+                ui.Replace();
                 UI.WaitFor(() => UI.Find<TextBox>(form, "txtInquiry").Text == "Price list");
                 UI.Type(form, "txtInquiry", "Samples");
                 UI.Click(form, "btnSave");
@@ -85,7 +85,7 @@ namespace VisitorManagementSystem.Tests
                 UI.Click(form, "btnSave");
 
                 Assert.Equal(new[] { "Read Card", "Save" }, Dialogs.Seen);
-                Assert.Equal(0, Database.GetAllRowExcel(Database.dbNameExcel).Tables.Count);
+                Assert.Empty(Database.GetAllRowExcel(Database.dbNameExcel).Tables);
             }
         }
 

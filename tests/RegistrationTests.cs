@@ -16,7 +16,7 @@ namespace VisitorManagementSystem.Tests
             UI.Type(form, "txtTelephoneFaxNumber", "555-0100");
             UI.Type(form, "txtEmailAdd", email);
             UI.Type(form, "txtLocation", "Manila");
-            UI.Type(form, "txtCompanyWebsite", "www.northwind.example");
+            UI.Type(form, "txtCompanyWebsite", "www.northwind.com");
             UI.Click(form, "btnRegister");
         }
 
