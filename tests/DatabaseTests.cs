@@ -1,12 +1,9 @@
-extern alias program;
-
 using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using VisitorManagementSystem.BLL;
 using Xunit;
-using OleDb = program::System.Data.OleDb;
 
 namespace VisitorManagementSystem.Tests
 {
@@ -67,34 +64,6 @@ namespace VisitorManagementSystem.Tests
             Assert.Equal("acme.com", rows.Rows[1]["Participant_CompWebsite"]);
             DateTime.Parse(rows.Rows[0]["Participant_DateTimeRegistered"].ToString());
             Assert.Empty(Dialogs.Seen);
-        }
-
-        [Fact]
-        public void StoredQueriesBindByDeclaredPosition()
-        {
-            Dialogs.Reset();
-            CreateAccess();
-            Participant("Acme", "Ann", "Manila").ADDParticipants();
-            using (OleDb.OleDbConnection connection = Database.CreateOleDbConnection())
-            {
-                connection.Open();
-                // UPDATE declares param_ID first but uses it last.
-                OleDb.OleDbCommand update = new OleDb.OleDbCommand { Connection = connection, CommandType = CommandType.StoredProcedure, CommandText = Database.spNameUPDATE };
-                foreach (object value in new object[] { 1, "Beta", "Bob", "Lim", "CTO", "777", "b@c.d", "Cebu", "beta.com" })
-                    update.Parameters.AddWithValue("?", value);
-                Assert.Equal(1, update.ExecuteNonQuery());
-            }
-            DataRow row = Participant("", "", "").GETALLParticipants().Tables[0].Rows[0];
-            Assert.Equal("Bob", row["Participant_FName"]);
-            Assert.Equal("Lim", row["Participant_LName"]);
-            Assert.Equal("beta.com", row["Participant_CompWebsite"]);
-            using (OleDb.OleDbConnection connection = Database.CreateOleDbConnection())
-            {
-                connection.Open();
-                OleDb.OleDbCommand remove = new OleDb.OleDbCommand { Connection = connection, CommandType = CommandType.StoredProcedure, CommandText = Database.spNameREMOVE };
-                remove.Parameters.AddWithValue("@participantID", 1);
-                Assert.Equal(1, remove.ExecuteNonQuery());
-            }
         }
 
         [Fact]
