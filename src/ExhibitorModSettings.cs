@@ -111,5 +111,15 @@ namespace VisitorManagementSystem
                 this["WinTitle"] = (string)(value);
             }
         }
+
+        /// <summary>
+        /// Mono saves a setting that was only read from its default as an empty value, so each one is assigned before it saves.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in this.Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
     }
 }

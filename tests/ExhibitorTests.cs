@@ -31,7 +31,7 @@ namespace VisitorManagementSystem.Tests
         }
 
         [Fact]
-        public void StartsWithTitleAndSavedRows()
+        public void StartsAgainWithTitleAndSavedRows()
         {
             using (new UI())
             {
@@ -41,8 +41,13 @@ namespace VisitorManagementSystem.Tests
 
                 FrmExhibitor form = new FrmExhibitor();
                 form.Show();
+                Assert.Equal("Catalogue", Rows(form).Rows[0]["Inquiry"]);
 
-                Assert.Equal(new ExhibitorModSettings().WinTitle, form.Text);
+                // Closing saves the settings; the next start must still read their defaults.
+                form.Close();
+                form = new FrmExhibitor();
+                form.Show();
+                Assert.Equal("Visitor Management System - Exhibitor Module", form.Text);
                 Assert.Equal("Catalogue", Rows(form).Rows[0]["Inquiry"]);
             }
         }
