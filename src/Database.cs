@@ -351,16 +351,6 @@ namespace VisitorManagementSystem
                         return false;
                     }
                 }
-                else
-                {
-                    // Check if saving duplicate
-                    if (CheckIfExistExcelDB(id, dbNameExcel))
-                    {
-                        DialogResult res = MessageBox.Show("Participant already exist in the database.\r\nContinue saving?", "Save To Database", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                        if (res != DialogResult.Yes)
-                            return false;
-                    }
-                }
 
                 cmd.Connection = dbConn;
 

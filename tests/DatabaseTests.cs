@@ -79,7 +79,7 @@ namespace VisitorManagementSystem.Tests
             Assert.False(Database.CheckIfExistExcelSameID("1", "Bob", "Lee", "Manila", workbook));
 
             Assert.True(Database.UpdateDataExcel("1", "Acme", "Anna", "Lee", "CFO", "555", "a@b.c", "Davao", "acme.com", "price list"));
-            Assert.Equal(new[] { "Save To Database" }, Dialogs.Seen);
+            Assert.Empty(Dialogs.Seen);
             Assert.True(Database.ReadInquiryExcel("1", "Anna", "Lee", "Davao", out string inquiry));
             Assert.Equal("price list", inquiry);
 

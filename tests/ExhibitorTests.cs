@@ -72,6 +72,8 @@ namespace VisitorManagementSystem.Tests
                 ui.Replace();
                 UI.WaitFor(() => UI.Find<TextBox>(form, "txtInquiry").Text == "Price list");
                 UI.Type(form, "txtInquiry", "Samples");
+                // Updating the visitor's own row asks nothing, so a No to any question would fail it.
+                Dialogs.Reset(DialogResult.No);
                 UI.Click(form, "btnSave");
                 DataRow row = Rows(form).Rows.Cast<DataRow>().Single();
                 Assert.Equal("Samples", row["Inquiry"]);
