@@ -413,9 +413,9 @@ namespace VisitorManagementSystem
                  readInString = Encoding.ASCII.GetString(blockData);
                  readData += readInString;
                  // Stops at the first block shorter than 16 bytes, because it held a terminator,
-                 // or after four blocks counted from the start block. Starting at 0x08, blocks
-                 // 0x08 to 0x0B are read at most, and that range includes the trailer block 0x0B.
-                 if ((dataRead.Length < Common.numBytesPerBlock) || ((i == (startBlock + (Common.numBlockPerSector - 1))))) // if read end or last block of the sector
+                 // or after the three data blocks counted from the start block. Starting at 0x08,
+                 // blocks 0x08 to 0x0A are read at most, and the trailer block 0x0B is not.
+                 if ((dataRead.Length < Common.numBytesPerBlock) || ((i == (startBlock + (Common.numBlockPerSector - 2))))) // if read end or last data block of the sector
                      break;
                                   
          
@@ -491,8 +491,8 @@ namespace VisitorManagementSystem
          public static bool FuncUpdateBinaryBlock(byte startBlock, string value)
          {
              // The block count is the length rounded up to 16. Forty bytes give 3 blocks: two full
-             // blocks and one block of 8 bytes padded with 0x0D. An empty string writes nothing
-             // and returns true.
+             // blocks and one block of 8 bytes padded with 0x0D. An empty string, or one that fills
+             // its last block, is followed by a block of 0x0D unless that block is the trailer.
              byte[] byteWrite = Encoding.ASCII.GetBytes(value);
              byte[] bytes2Write;
              int whole = byteWrite.Length;
@@ -530,7 +530,10 @@ namespace VisitorManagementSystem
                         return false;
                 }
              }
-             
+             // Ends the value so that no older bytes after it are read back as part of it.
+             param = startBlock + countBytes;
+             if (whole % numBytesPerBlock == 0 && param % numBlockPerSector != numBlockPerSector - 1)
+                 return FuncUpdateBinaryBlock((byte)param, new byte[0]);
              return true;
          }
 

@@ -17,6 +17,11 @@ namespace VisitorManagementSystem.Tests
                 string text;
                 Assert.True(Common.FuncReadBinaryBlock(Common.COMP_NAME_BLOCK_ADD, out text));
                 Assert.Equal("Northwind Trading Company", text);
+
+                // A value that fills its block is ended, so the older value's second block is not read.
+                Assert.True(Common.FuncUpdateBinaryBlock(Common.COMP_NAME_BLOCK_ADD, "Northwind Export"));
+                Assert.True(Common.FuncReadBinaryBlock(Common.COMP_NAME_BLOCK_ADD, out text));
+                Assert.Equal("Northwind Export", text);
                 Assert.Empty(Dialogs.Seen);
             }
         }
