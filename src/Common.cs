@@ -634,13 +634,17 @@ namespace VisitorManagementSystem
              if (key != null)
              {
                  browser = (string)key.GetValue("");
+                 key.Close();
                  // Keeps the text between the first pair of quotes in the HTTP open command, which
-                 // is the browser's executable path. Without quotes, IndexOf gives -1 and the
-                 // second Remove throws.
-                 browser = browser.Remove(0, browser.IndexOf(@"""") + 1);
-                 browser = browser.Remove(browser.IndexOf(@""""));
-                 // Trim returns a new string and its result is discarded here.
-                 browser.Trim();
+                 // is the browser's executable path; an unquoted path ends at the first space.
+                 if (browser.TrimStart().StartsWith(@""""))
+                 {
+                     browser = browser.Remove(0, browser.IndexOf(@"""") + 1);
+                     browser = browser.Remove(browser.IndexOf(@""""));
+                 }
+                 else
+                     browser = browser.TrimStart().Split(' ')[0];
+                 browser = browser.Trim();
              }
              return browser;
          }
@@ -733,10 +737,11 @@ namespace VisitorManagementSystem
              {
                 Process pr = new Process();
                 pr.StartInfo.CreateNoWindow = true;
-                // When no HTTP open command exists, FileName is null; Start then throws, and the
-                // error dialog below is shown.
-                pr.StartInfo.FileName = GetDefaultBrowser();
-                pr.StartInfo.Arguments = arg; 
+                // When no HTTP open command exists, the URL itself is opened through its shell
+                // file association; if that fails too, the error dialog below is shown.
+                string browser = GetDefaultBrowser();
+                pr.StartInfo.FileName = browser ?? arg;
+                if (browser != null) pr.StartInfo.Arguments = arg; 
                 pr.Start();
              }
              catch (Exception ex)

@@ -99,12 +99,18 @@ namespace VisitorManagementSystem
             if (key != null)
             {
                 browser = (string)key.GetValue("");
+                key.Close();
                 // These two Remove calls keep only the text between the first pair of double
                 // quotes, which is the executable path. For example, "\"C:\\b.exe\" -- \"%1\""
-                // becomes C:\b.exe. The registry value must therefore start with a quoted path.
-                browser = browser.Remove(0, browser.IndexOf("\"") + 1);
-                browser = browser.Remove(browser.IndexOf("\""));
-                browser.Trim();
+                // becomes C:\b.exe. An unquoted path ends at the first space.
+                if (browser.TrimStart().StartsWith("\""))
+                {
+                    browser = browser.Remove(0, browser.IndexOf("\"") + 1);
+                    browser = browser.Remove(browser.IndexOf("\""));
+                }
+                else
+                    browser = browser.TrimStart().Split(' ')[0];
+                browser = browser.Trim();
             }
             return browser;
         }
@@ -117,10 +123,11 @@ namespace VisitorManagementSystem
         {
             Process proc = new System.Diagnostics.Process();
             proc.StartInfo.CreateNoWindow = true;
-            proc.StartInfo.FileName = MyRoutine.GetDefaultBrowser();
-            // The URL is passed as a command-line argument to the browser executable, not opened
-            // through a shell file association.
-            proc.StartInfo.Arguments = arg;
+            string browser = MyRoutine.GetDefaultBrowser();
+            // The URL is passed as a command-line argument to the browser executable; with no
+            // browser registered, the URL itself is opened through its shell file association.
+            proc.StartInfo.FileName = browser ?? arg;
+            if (browser != null) proc.StartInfo.Arguments = arg;
             proc.Start();
         }
 

@@ -29,8 +29,15 @@ namespace VisitorManagementSystem.Tests
                     form.Show();
                     PictureBox picLogo = UI.Find<PictureBox>(form, "picLogo");
                     Assert.NotNull(picLogo.Image);
+                    MethodInfo click = typeof(FrmExhibitor).GetMethod("picLogo_Click", BindingFlags.NonPublic | BindingFlags.Instance);
 
-                    typeof(FrmExhibitor).GetMethod("picLogo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { picLogo, EventArgs.Empty });
+                    click.Invoke(form, new object[] { picLogo, EventArgs.Empty });
+                    UI.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Trim() == new ExhibitorModSettings().LogoLink);
+
+                    // A browser path registered without quotes is found too.
+                    File.Delete(opened);
+                    command.SetValue("", browser + " %1");
+                    click.Invoke(form, new object[] { picLogo, EventArgs.Empty });
                     UI.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Trim() == new ExhibitorModSettings().LogoLink);
                     Assert.Empty(Dialogs.Seen);
                 }
