@@ -263,8 +263,9 @@ namespace VisitorManagementSystem
                  FuncShowErrorMsg( Common.ErrMsgStandard, "Unable to load Authentication Key with the following details:\r\n" +
                                                           "   Key Structure: " + string.Format("{0:X2}", KEY_STRUCTURE) + "\r\n" +
                                                           "   Key Number: " + string.Format("{0:X2}", keyNumber ) + "\r\n" +
-                                                           "   Key: " + Common.FuncByteAsString(keys),
-                                                          "Error\r\n   Message: " + ModWinsCard.GetScardErrMsg(retCode));
+                                                           "   Key: " + Common.FuncByteAsString(key) + "\r\n" +
+                                                          "Error\r\n   Message: " + ModWinsCard.GetScardErrMsg(retCode),
+                                                          ErrMsgStandardTitle);
                  return false;
              }
              // Only the first status byte is checked; 0x90 means success.
@@ -273,7 +274,7 @@ namespace VisitorManagementSystem
                  FuncShowErrorMsg(ErrMsgStandard, "Unable to load Authentication Key with the following details:\r\n" +
                                                           "   Key Structure: " + string.Format("{0:X2}", KEY_STRUCTURE) + "\r\n" +
                                                           "   Key Number: " + string.Format("{0:X2}", keyNumber ) + "\r\n" +
-                                                           "   Key: " + Common.FuncByteAsString(keys),
+                                                           "   Key: " + Common.FuncByteAsString(key),
                                                            
                                                           ErrMsgStandardTitle);
                  return false;
@@ -591,7 +592,7 @@ namespace VisitorManagementSystem
 
          public static void FuncPlayError()
          {          
-             Console.Beep(3900, 100);  
+             Console.Beep(1000, 500);  
          }
 
          public static bool FuncCheckIfStalled(MSApplications app)
@@ -615,6 +616,7 @@ namespace VisitorManagementSystem
              try
              {
                  RegistryKey rk = pk.OpenSubKey(arg);
+                 if (rk != null) rk.Close();
                  // The program counts as installed when its ProgID key exists under
                  // HKEY_CLASSES_ROOT.
                  return (rk == null ? false : true);

@@ -162,6 +162,7 @@ namespace VisitorManagementSystem
             }
             catch (Exception ex)
             {
+                cat.ActiveConnection = null;
                 Common.FuncShowErrorMsg("Unable to create database(Access).", ex.Message, "Create Database");
                 return false;
             }
