@@ -100,33 +100,33 @@ namespace VisitorManagementSystem
                 tbl.Name = Database.DBTableName;
 
                 // Create the Participant_ID column
-                tbl.Columns.Append("Participant_ID", ADOX.DataTypeEnum.adInteger, 8);
+                tbl.Columns.Append("Participant_ID", ADOX.DataTypeEnum.adInteger, Common.PARTICIPANT_ID_MAX_LEN);
                 // Create the Participant_CompanyName column
-                tbl.Columns.Append("Participant_CompanyName", ADOX.DataTypeEnum.adVarWChar, 45);
+                tbl.Columns.Append("Participant_CompanyName", ADOX.DataTypeEnum.adVarWChar, Common.COMPANY_NAME_MAX_LEN);
 
                 // Create the Participant_FName column
-                tbl.Columns.Append("Participant_FName", ADOX.DataTypeEnum.adVarWChar, 20);
+                tbl.Columns.Append("Participant_FName", ADOX.DataTypeEnum.adVarWChar, Common.FIRST_NAME_MAX_LEN);
 
                 // Create the Participant_LName column
-                tbl.Columns.Append("Participant_LName", ADOX.DataTypeEnum.adVarWChar, 20);
+                tbl.Columns.Append("Participant_LName", ADOX.DataTypeEnum.adVarWChar, Common.LAST_NAME_MAX_LEN);
 
                 // Create the Participant_Position column
-                tbl.Columns.Append("Participant_Position", ADOX.DataTypeEnum.adVarWChar, 30);
+                tbl.Columns.Append("Participant_Position", ADOX.DataTypeEnum.adVarWChar, Common.POSITION_MAX_LEN);
 
                 // Create the Participant_TelNo column
-                tbl.Columns.Append("Participant_TelNo", ADOX.DataTypeEnum.adVarWChar, 20);
+                tbl.Columns.Append("Participant_TelNo", ADOX.DataTypeEnum.adVarWChar, Common.TELEPHONE_FAX_NUMBER_MAX_LEN);
 
                 // Create the Participant_EmailAdd column
-                tbl.Columns.Append("Participant_EmailAdd", ADOX.DataTypeEnum.adVarWChar, 40);
+                tbl.Columns.Append("Participant_EmailAdd", ADOX.DataTypeEnum.adVarWChar, Common.EMAIL_ADD_MAX_LEN);
 
                 // Create the Participant_Location column
-                tbl.Columns.Append("Participant_Location", ADOX.DataTypeEnum.adVarWChar, 40);
+                tbl.Columns.Append("Participant_Location", ADOX.DataTypeEnum.adVarWChar, Common.LOCATION_MAX_LEN);
 
                 // Create the Participant_CompWebsite column
-                tbl.Columns.Append("Participant_CompWebsite", ADOX.DataTypeEnum.adVarWChar, 40);
+                tbl.Columns.Append("Participant_CompWebsite", ADOX.DataTypeEnum.adVarWChar, Common.COMPANY_WEBSITE_MAX_LEN);
 
                 // Create the Participant_DateTime column
-                tbl.Columns.Append("Participant_DateTimeRegistered", ADOX.DataTypeEnum.adDate, 40);
+                tbl.Columns.Append("Participant_DateTimeRegistered", ADOX.DataTypeEnum.adDate, Common.DATETIMEADDED_MAX_LEN);
 
                 // The Autoincrement property is reachable only after the column is bound to a
                 // catalog; setting it first fails.
@@ -146,7 +146,7 @@ namespace VisitorManagementSystem
                 idx.PrimaryKey = true;
 
                 // Append the Participant_ID column to the index.
-                idx.Columns.Append("Participant_ID", ADOX.DataTypeEnum.adInteger, 8);
+                idx.Columns.Append("Participant_ID", ADOX.DataTypeEnum.adInteger, Common.PARTICIPANT_ID_MAX_LEN);
 
                 // Append the index to the Indexes collection.
                 tbl.Indexes.Append(idx, null);
@@ -199,12 +199,12 @@ namespace VisitorManagementSystem
 
                 // Creates a sheet whose header row holds these column names. Eleven columns in
                 // this order; InsertDataExcel binds its values by position and relies on it.
-                cmd.CommandText = "CREATE TABLE " + DBTableName + "(ID char(" + 8 + ")," +
-                                    "  Company_Name char(" + 45 + "), First_Name char(" + 20 + ")," +
-                                    "  Last_Name char(" + 20 + "), Position_Name char(" + 30 + ")," +
-                                    "  Telephone_Number char(" + 20 + "), Email_Address char(" + 40 + ")," +
-                                    "  Location char(" + 40 + "), Company_Website char(" + 40 + ")," +
-                                    "  Inquiry char(" + 50 + "), DateTimeRegistered char(" + 40 + "))";
+                cmd.CommandText = "CREATE TABLE " + DBTableName + "(ID char(" + Common.PARTICIPANT_ID_MAX_LEN + ")," +
+                                    "  Company_Name char(" + Common.COMPANY_NAME_MAX_LEN + "), First_Name char(" + Common.FIRST_NAME_MAX_LEN + ")," +
+                                    "  Last_Name char(" + Common.LAST_NAME_MAX_LEN + "), Position_Name char(" + Common.POSITION_MAX_LEN + ")," +
+                                    "  Telephone_Number char(" + Common.TELEPHONE_FAX_NUMBER_MAX_LEN + "), Email_Address char(" + Common.EMAIL_ADD_MAX_LEN + ")," +
+                                    "  Location char(" + Common.LOCATION_MAX_LEN + "), Company_Website char(" + Common.COMPANY_WEBSITE_MAX_LEN + ")," +
+                                    "  Inquiry char(" + Common.INQUIRY_MAX_LEN + "), DateTimeRegistered char(" + Common.DATETIMEADDED_MAX_LEN + "))";
                 // Open comes after the delete above; opening first would keep the old file locked.
                 dbConn.Open();
                 cmd.ExecuteNonQuery();
@@ -598,11 +598,11 @@ namespace VisitorManagementSystem
             else
             {
                 // SP for Add
-                sQryStr = "CREATE PROC " + spNameADD + "(param_CompanyName VARCHAR(" + 45 + "), " +
-                    "param_fName VARCHAR(" + 20 + "), param_lName VARCHAR(" + 20 + "), " +
-                    "param_position VARCHAR(" + 30 + "), param_telNo VARCHAR(" + 20 + "), " +
-                    "param_emailAdd VARCHAR(" + 40 + "), param_Location VARCHAR(" + 40 + "), " +
-                    "param_CompWebSite VARCHAR(" + 40 + "), param_DateTimeRegistered VARCHAR(" + 40 + ")) AS " +
+                sQryStr = "CREATE PROC " + spNameADD + "(param_CompanyName VARCHAR(" + Common.COMPANY_NAME_MAX_LEN + "), " +
+                    "param_fName VARCHAR(" + Common.FIRST_NAME_MAX_LEN + "), param_lName VARCHAR(" + Common.LAST_NAME_MAX_LEN + "), " +
+                    "param_position VARCHAR(" + Common.POSITION_MAX_LEN + "), param_telNo VARCHAR(" + Common.TELEPHONE_FAX_NUMBER_MAX_LEN + "), " +
+                    "param_emailAdd VARCHAR(" + Common.EMAIL_ADD_MAX_LEN + "), param_Location VARCHAR(" + Common.LOCATION_MAX_LEN + "), " +
+                    "param_CompWebSite VARCHAR(" + Common.COMPANY_WEBSITE_MAX_LEN + "), param_DateTimeRegistered VARCHAR(" + Common.DATETIMEADDED_MAX_LEN + ")) AS " +
                     "INSERT INTO " + DBTableName + " (Participant_CompanyName, Participant_FName, Participant_LName, Participant_Position, " +
                     "Participant_TelNo, Participant_EmailAdd, Participant_Location, Participant_CompWebsite, Participant_DateTimeRegistered) " +
                     "VALUES (param_CompanyName, param_fName, param_lName, param_position, param_telNo, param_emailAdd, param_Location, param_CompWebSite, param_DateTimeRegistered);";
@@ -613,9 +613,9 @@ namespace VisitorManagementSystem
                 {
                     // This query sets neither the registration time nor the ID; those keep their
                     // stored values.
-                    sQryStr = "CREATE PROC " + spNameUPDATE + "(param_ID INTEGER, param_CompanyName VARCHAR(" + 45 + "), param_fName VARCHAR(" + 20 + "), " +
-                        "param_lName VARCHAR(" + 20 + "), param_position VARCHAR(" + 30 + "), param_telNo VARCHAR(" + 20 + "), " +
-                        "param_emailAdd VARCHAR(" + 40 + "), param_Location VARCHAR(" + 40 + "), param_CompWebSite VARCHAR(" + 40 + ")) " +
+                    sQryStr = "CREATE PROC " + spNameUPDATE + "(param_ID INTEGER, param_CompanyName VARCHAR(" + Common.COMPANY_NAME_MAX_LEN + "), param_fName VARCHAR(" + Common.FIRST_NAME_MAX_LEN + "), " +
+                        "param_lName VARCHAR(" + Common.LAST_NAME_MAX_LEN + "), param_position VARCHAR(" + Common.POSITION_MAX_LEN + "), param_telNo VARCHAR(" + Common.TELEPHONE_FAX_NUMBER_MAX_LEN + "), " +
+                        "param_emailAdd VARCHAR(" + Common.EMAIL_ADD_MAX_LEN + "), param_Location VARCHAR(" + Common.LOCATION_MAX_LEN + "), param_CompWebSite VARCHAR(" + Common.COMPANY_WEBSITE_MAX_LEN + ")) " +
                         "AS UPDATE " + DBTableName + " SET  Participant_CompanyName =   param_CompanyName, " +
                         "      Participant_FName = param_fName, Participant_LName = param_lName, " +
                         "      Participant_Position = param_position,  Participant_TelNo = param_telNo, " +
@@ -632,9 +632,9 @@ namespace VisitorManagementSystem
                         else
                         {
                             // SP for check if Participant already exist in the Database.
-                            sQryStr = "CREATE PROC " + spNameCheckIfExist + "(param_CompanyName VARCHAR(" + 45 + "), " +
-                                "param_fName VARCHAR(" + 20 + "), param_lName VARCHAR(" + 20 + "), " +
-                                "param_Location VARCHAR(" + 40 + ")) AS " +
+                            sQryStr = "CREATE PROC " + spNameCheckIfExist + "(param_CompanyName VARCHAR(" + Common.COMPANY_NAME_MAX_LEN + "), " +
+                                "param_fName VARCHAR(" + Common.FIRST_NAME_MAX_LEN + "), param_lName VARCHAR(" + Common.LAST_NAME_MAX_LEN + "), " +
+                                "param_Location VARCHAR(" + Common.LOCATION_MAX_LEN + ")) AS " +
                                 "SELECT * FROM " + DBTableName + " WHERE " +
                                 "   Participant_CompanyName LIKE param_CompanyName AND " +
                                 "          Participant_FName LIKE param_fName AND " +

@@ -18,7 +18,7 @@ namespace VisitorManagementSystem.DAL
 
         public int DAL_AddParticipant(string companyName, string fName, string lName, string position, string telNo,string emailAdd, string location, string companyWebsite)
         {
-            this.spName = "usp_Participants_ADD";
+            this.spName = Database.spNameADD;
             // -1 tells the caller that no id was obtained.
             this.returnVal = -1;
 
@@ -67,7 +67,7 @@ namespace VisitorManagementSystem.DAL
 
         public bool DAL_CheckIfExistParticipant(string companyName, string fName, string lName,  string location)
         {
-            this.spName = "usp_Participants_CHECKIFEXIST";
+            this.spName = Database.spNameCheckIfExist;
 
             using (this.connection = Database.CreateOleDbConnection())
             {
@@ -91,7 +91,7 @@ namespace VisitorManagementSystem.DAL
 
         public DataSet DAL_GetALLParticipants()
         {
-            this.spName = "usp_Participants_GETALL";
+            this.spName = Database.spNameGETALL;
 
             this.command = new OleDbCommand();
             this.adapter = new OleDbDataAdapter();
