@@ -372,7 +372,7 @@ namespace VisitorManagementSystem
              }
              // The response buffer holds the 16 data bytes followed by the two status bytes, so
              // the first status byte sits at index 16 and is 0x90 on success.
-             if (RecvBuff[16] != 0x90) // 90 means success or transaction finish
+             if (RecvBuff[numBytesPerBlock] != 0x90) // 90 means success or transaction finish
              {
                  FuncShowErrorMsg(ErrMsgStandard, "Unable to read binary block number " + string.Format("{0:X2}", blockNum) + ".", ErrMsgStandardTitle);   
                  return false;
@@ -434,7 +434,7 @@ namespace VisitorManagementSystem
          public static bool FuncUpdateBinaryBlock(byte blockNum, byte[] value) //write to binary block
          {
              byte[] SendBuff = new byte[21];
-             byte[] tempBuff = new byte[16]; //16 is a block size
+             byte[] tempBuff = new byte[numBytesPerBlock];
              byte[] RecvBuff;
              //FF D6 00 blockNumber Number of Bytes to Update Block Data 
              if (blockNum < 0x80)
@@ -458,7 +458,7 @@ namespace VisitorManagementSystem
              }             
              // Pads unused bytes with 0x0D so the reader can find where the data ends. Bytes past
              // 16 in the value are never sent.
-             for (int i = 0; i < 16; i++)
+             for (int i = 0; i < numBytesPerBlock; i++)
              {
                  if (i < value.Length)
                      tempBuff[i] = value[i];
@@ -470,8 +470,8 @@ namespace VisitorManagementSystem
              SendBuff[1] = 0xD6; 
              SendBuff[2] = 0x00; 
              SendBuff[3] = blockNum;
-             SendBuff[4] = 16;
-             Array.Copy(tempBuff, 0, SendBuff, 5, 16);
+             SendBuff[4] = (byte)numBytesPerBlock;
+             Array.Copy(tempBuff, 0, SendBuff, 5, numBytesPerBlock);
 
              long retCode = TransmitAPDU(hCard, SendBuff, out RecvBuff);
              if (retCode != ModWinsCard.SCARD_S_SUCCESS)
