@@ -497,19 +497,19 @@ namespace VisitorManagementSystem
              byte[] byteWrite = Encoding.ASCII.GetBytes(value);
              byte[] bytes2Write;
              int whole = byteWrite.Length;
-             int countBytes, retVal, param, remainByte;
-             countBytes = whole / Common.numBytesPerBlock;
-             remainByte = countBytes * Common.numBytesPerBlock;
+             int countBlocks, offset, blockNum, remainByte;
+             countBlocks = whole / Common.numBytesPerBlock;
+             remainByte = countBlocks * Common.numBytesPerBlock;
              remainByte = whole - remainByte;
-             if ((remainByte) > 0) countBytes++;
+             if ((remainByte) > 0) countBlocks++;
              int i;
-             for (i = 0; i < countBytes; i++)
+             for (i = 0; i < countBlocks; i++)
              {
-                 retVal = i * numBytesPerBlock;
+                 offset = i * numBytesPerBlock;
                  // Only the last block takes the leftover byte count; every earlier block takes 16
                  // bytes.
-                 if (i + 1 == countBytes)
-                     remainByte = whole - retVal;
+                 if (i + 1 == countBlocks)
+                     remainByte = whole - offset;
                  else
                      remainByte = numBytesPerBlock;
                  // This is reached only for the last block when the length is an exact multiple of
@@ -523,18 +523,18 @@ namespace VisitorManagementSystem
                 else
                  {
                     bytes2Write = new byte[remainByte];
-                    Array.Copy(byteWrite, retVal, bytes2Write, 0, remainByte);
+                    Array.Copy(byteWrite, offset, bytes2Write, 0, remainByte);
                     // Blocks are written one after another from the start block and do not skip
                     // trailer blocks; reaching one brings up the trailer confirmation.
-                    param = startBlock + i;
-                    if (!FuncUpdateBinaryBlock((byte)param, bytes2Write))
+                    blockNum = startBlock + i;
+                    if (!FuncUpdateBinaryBlock((byte)blockNum, bytes2Write))
                         return false;
                 }
              }
              // Ends the value so that no older bytes after it are read back as part of it.
-             param = startBlock + countBytes;
-             if (whole % numBytesPerBlock == 0 && param % numBlockPerSector != numBlockPerSector - 1)
-                 return FuncUpdateBinaryBlock((byte)param, new byte[0]);
+             blockNum = startBlock + countBlocks;
+             if (whole % numBytesPerBlock == 0 && blockNum % numBlockPerSector != numBlockPerSector - 1)
+                 return FuncUpdateBinaryBlock((byte)blockNum, new byte[0]);
              return true;
          }
 
@@ -595,7 +595,7 @@ namespace VisitorManagementSystem
              Console.Beep(1000, 500);  
          }
 
-         public static bool FuncCheckIfStalled(MSApplications app)
+         public static bool FuncCheckIfInstalled(MSApplications app)
          {
              string arg = string.Empty;
              switch( app )

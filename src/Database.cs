@@ -658,16 +658,16 @@ namespace VisitorManagementSystem
         public static bool CreateMSAccessSP(string sQryStr)
         {
             OleDbConnection dbConn;
-            OleDbCommand oInsertCommand = new OleDbCommand();
+            OleDbCommand oCommand = new OleDbCommand();
             try
             {
                 // The using block disposes the connection even when ExecuteNonQuery throws.
                 using (dbConn = CreateOleDbConnection())
                 {
-                    oInsertCommand.Connection = dbConn;
-                    oInsertCommand.CommandText = sQryStr;
+                    oCommand.Connection = dbConn;
+                    oCommand.CommandText = sQryStr;
                     dbConn.Open();
-                    oInsertCommand.ExecuteNonQuery();
+                    oCommand.ExecuteNonQuery();
                     dbConn.Close();
                     return true;
                 }
