@@ -398,8 +398,7 @@ namespace VisitorManagementSystem
 
          public static bool FuncReadBinaryBlock(byte blockNum, out string readData)
          {
-             byte[] dataRead, blockData;
-             string readInString = string.Empty;
+             byte[] dataRead;
              int i, startBlock = blockNum;
              readData = "";
 
@@ -409,10 +408,7 @@ namespace VisitorManagementSystem
              {
                  
                  if (!FuncReadBinaryBlock((byte)i, out dataRead)) return false;
-                 blockData = new byte[dataRead.Length];
-                 Array.Copy(dataRead,blockData,dataRead.Length);                 
-                 readInString = Encoding.ASCII.GetString(blockData);
-                 readData += readInString;
+                 readData += Encoding.ASCII.GetString(dataRead);
                  // Stops at the first block shorter than 16 bytes, because it held a terminator,
                  // or after the three data blocks counted from the start block. Starting at 0x08,
                  // blocks 0x08 to 0x0A are read at most, and the trailer block 0x0B is not.

@@ -42,23 +42,19 @@ namespace VisitorManagementSystem
         {
             // The password is joined into the string as is, so a value containing a semicolon
             // would split it into further connection keywords.
-            string sConnString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\" + DBFileName + ";Jet OLEDB:Database Password=" + DBPassword;
-            return sConnString;
+            return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\" + DBFileName + ";Jet OLEDB:Database Password=" + DBPassword;
         }
 
         public static string GetConnStringEXCEL(string dbFName)
         {
             // HDR=YES makes the first sheet row the column names, which is how the queries below
             // can address ID, First_Name and the other columns by name.
-            string connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbFName + ";Extended Properties=\"Excel 8.0;HDR=YES\"";
-
-            return connString;
+            return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbFName + ";Extended Properties=\"Excel 8.0;HDR=YES\"";
         }
 
         public static OleDbConnection CreateOleDbConnection()
         {
-            OleDbConnection dbConn = new OleDbConnection(Database.GetConnStringACCESS());
-            return dbConn;
+            return new OleDbConnection(Database.GetConnStringACCESS());
         }
 
         /// <summary>

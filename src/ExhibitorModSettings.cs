@@ -21,7 +21,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbName"] = (string)(value);
+                this["dbName"] = value;
             }
         }
         /// <summary>
@@ -36,7 +36,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbTableName"] = (string)(value);
+                this["dbTableName"] = value;
             }
         }
 
@@ -47,7 +47,7 @@ namespace VisitorManagementSystem
         public string dbUserName
         {
             get { return ((string)(this["dbUserName"])); }
-            set { this["dbUserName"] = (string)(value); }
+            set { this["dbUserName"] = value; }
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace VisitorManagementSystem
             // The cast returns null if a stored value is null. An empty string is not treated as
             // null here.
             get { return (string)(this["dbPassword"]); }
-            set { this["dbPassword"] = (string)(value); }
+            set { this["dbPassword"] = value; }
         }
 
 
@@ -75,7 +75,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["TopLogo"] = (string)(value);
+                this["TopLogo"] = value;
             }
         }
 
@@ -91,7 +91,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["LogoLink"] = (string)(value);
+                this["LogoLink"] = value;
             }
         }
 
@@ -108,7 +108,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["WinTitle"] = (string)(value);
+                this["WinTitle"] = value;
             }
         }
 

@@ -35,8 +35,7 @@ namespace VisitorManagementSystem
             this.chkRemember.DataBindings.Clear();
             // OnPropertyChanged writes each click straight into the settings object, so the Save
             // calls below persist the box state without reading it back.
-            Binding bindTop = new Binding("Checked", MyAppSettings.IndexModSettings, "rememberMyAnswer", true, DataSourceUpdateMode.OnPropertyChanged);
-            this.chkRemember.DataBindings.Add(bindTop);
+            this.chkRemember.DataBindings.Add(new Binding("Checked", MyAppSettings.IndexModSettings, "rememberMyAnswer", true, DataSourceUpdateMode.OnPropertyChanged));
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["rememberMyAnswer"] = (bool)(value);
+                this["rememberMyAnswer"] = value;
             }
         }
 
@@ -38,7 +38,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["frmToShow"] = (VisitorManagementSystem.MyAppSettings.MyModule)(value);
+                this["frmToShow"] = value;
             }
         }
     }

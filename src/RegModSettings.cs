@@ -23,7 +23,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbName"] = (string)(value);
+                this["dbName"] = value;
             }
         }
 
@@ -39,7 +39,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbTableName"] = (string)(value);
+                this["dbTableName"] = value;
             }
         }
 
@@ -50,7 +50,7 @@ namespace VisitorManagementSystem
         public string dbUserName
         {
             get { return ((string)(this["dbUserName"])); }
-            set { this["dbUserName"] = (string)(value); }
+            set { this["dbUserName"] = value; }
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace VisitorManagementSystem
         public string dbPassword
         {
             get { return (string)(this["dbPassword"]); }
-            set { this["dbPassword"] = (string)(value); }
+            set { this["dbPassword"] = value; }
         }
 
 
@@ -76,7 +76,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["TopLogo"] = (string)(value);
+                this["TopLogo"] = value;
             }
         }
 
@@ -92,7 +92,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["LogoLink"] = (string)(value);
+                this["LogoLink"] = value;
             }
         }
 
@@ -108,7 +108,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["WinTitle"] = (string)(value);
+                this["WinTitle"] = value;
             }
         }
 
